@@ -9,7 +9,6 @@ namespace UnityEngine
 	
 	public static class Time
 	{
-		// Set each frame by whoever plays the engine's part.
 		public static float deltaTime;
 	}
 	

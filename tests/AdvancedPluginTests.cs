@@ -1,13 +1,14 @@
+using System.Reflection;
 using com.advancedtinylab.advancedplugin;
 using UnityEngine;
 using Xunit;
 
-// One class: the plugin's state is static.
 public class AdvancedPluginTests
 {
 	public AdvancedPluginTests()
 	{
 		Application.platform = RuntimePlatform.Android;
+		Application.loadedLevelName = null;
 		Admob.interstitial_interval = 2;
 		Admob.interstitial_loaded = Admob.interstitial_failed = Admob.banner_showing = false;
 		Admob.interstitials_shown = AdvancedPlugin.count = 0;
@@ -63,5 +64,26 @@ public class AdvancedPluginTests
 		Assert.Equal("000", Rounds(3));
 		Assert.False(Admob.interstitial_loaded || Admob.banner_showing);
 		Assert.True(AdvancedPlugin.isLoaded() && AdvancedPlugin.isFailed());
+	}
+	
+	[Theory]
+	[InlineData(true, false, 1, 1)]
+	[InlineData(false, false, 251, 0)]
+	[InlineData(false, true, 1, 0)]
+	public void SplashLoadsTitle(bool loaded, bool failed, int frame, int shown)
+	{
+		Admob.interstitial_loaded = loaded;
+		Admob.interstitial_failed = failed;
+		AdSetID splash = new AdSetID();
+		BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+		typeof(AdSetID).GetMethod("Start", flags).Invoke(splash, null);
+		int frames = 0;
+		for (Time.deltaTime = 0.02f; Application.loadedLevelName == null; frames++)
+		{
+			typeof(AdSetID).GetMethod("Update", flags).Invoke(splash, null);
+		}
+		Assert.Equal("title", Application.loadedLevelName);
+		Assert.InRange(frames, frame, frame + 1);
+		Assert.Equal(shown, Admob.interstitials_shown);
 	}
 }
